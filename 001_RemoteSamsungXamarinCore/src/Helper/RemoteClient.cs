@@ -22,7 +22,7 @@ namespace RemoteSamsung_Xamarin.Core.Helper
         private TcpSocketClient client = new TcpSocketClient();
 
         //Set connection with TV
-        public async void zestawPolaczenieZTV()
+        public async Task zestawPolaczenieZTV()
         {
             try
             {
@@ -60,7 +60,7 @@ namespace RemoteSamsung_Xamarin.Core.Helper
         }
 
         //Send string key to control TV
-        public async void wyslijKluczDoTV(string skey)
+        public async Task wyslijKluczDoTV(string skey)
         {
             string temp_toSend;
             try

@@ -18,14 +18,14 @@ namespace RemoteSamsung_Xamarin.Core.ViewModels
         public MvxCommand<string> ButtonClickCommand { get; private set; }
 
         /// <summary>
-        /// Each key press first sends the pairing message and then the key. Both calls are async
-        /// void and are not awaited, so the two sends can overlap on the shared socket.
+        /// Each key press first sends the pairing message and then the key. Each send is awaited
+        /// before the next, so the two never overlap on the shared socket.
         /// </summary>
-        private void OnButtonClickCommand(string keyParameter)
+        private async void OnButtonClickCommand(string keyParameter)
         {
-            _socketClient.zestawPolaczenieZTV();
+            await _socketClient.zestawPolaczenieZTV();
 
-            _socketClient.wyslijKluczDoTV(keyParameter);
+            await _socketClient.wyslijKluczDoTV(keyParameter);
         }
 
         public void GoToPreferencesView()
