@@ -90,7 +90,7 @@ namespace Android
                         Find(Views(top.Content).OfType<EditText>(), e => e.Id == Id(field[0]), "field").Text = field.Length > 1 ? field[1] : "";
                         break;
                     case "menu":
-                        Print("(menu) " + string.Join(" | ", top.OptionsMenu.Items.Select(i => i.Title)));
+                        Print(MenuLine(top));
                         break;
                     case "pick":
                         top.OnOptionsItemSelected(Find(top.OptionsMenu.Items, i => i.Title == rest, "menu item"));
@@ -117,12 +117,14 @@ namespace Android
         }
 
         private static T Find<T>(IEnumerable<T> items, Func<T, bool> match, string what)
+            where T : class
         {
-            foreach (var item in items.Where(match))
-            {
-                return item;
-            }
-            throw new ArgumentException("no such " + what + " on this screen");
+            return items.FirstOrDefault(match) ?? throw new ArgumentException("no such " + what + " on this screen");
+        }
+
+        private static string MenuLine(Activity activity)
+        {
+            return "(menu) " + string.Join(" | ", activity.OptionsMenu.Items.Select(i => i.Title));
         }
 
         // The view model's view is the activity named after it, less "Model".
@@ -216,7 +218,7 @@ namespace Android
             Draw(top.Content, screen);
             if (top.OptionsMenu?.Items.Count > 0)
             {
-                screen.AppendLine("(menu) " + string.Join(" | ", top.OptionsMenu.Items.Select(i => i.Title)));
+                screen.AppendLine(MenuLine(top));
             }
             return screen.ToString().TrimEnd();
         }
