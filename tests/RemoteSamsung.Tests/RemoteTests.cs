@@ -3,7 +3,10 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using Android;
 using RemoteSamsung_Xamarin.Droid;
 using Tv;
@@ -103,6 +106,30 @@ namespace RemoteSamsung_Xamarin.Tests
         }
 
         [Fact]
+        public void Discovery_PassesOverADeviceWhoseDescriptionFails()
+        {
+            // The TV answers on a port of its own; the app's search gets its answer after that of
+            // a device that serves no description.
+            _tv = new TvStandIn("Samsung Electronics", IPEndPoint.Parse("127.0.0.1:19001"), _ => { });
+            using (var ssdp = new UdpClient(IPEndPoint.Parse(Ssdp)))
+            {
+                var search = Encoding.ASCII.GetBytes("M-SEARCH * HTTP/1.1\r\n\r\n");
+                ssdp.Send(search, search.Length, IPEndPoint.Parse("127.0.0.1:19001"));
+                IPEndPoint app = null;
+                var tvAnswer = ssdp.Receive(ref app);
+                var noDescription = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nLOCATION: http://127.0.0.1:1/description.xml\r\n\r\n");
+                Task.Run(() =>
+                {
+                    ssdp.Receive(ref app);
+                    ssdp.Send(noDescription, noDescription.Length, app);
+                    ssdp.Send(tvAnswer, tvAnswer.Length, app);
+                });
+
+                Assert.Contains("(toast) Found the TV: 127.0.0.1", Launch().Printed);
+            }
+        }
+
+        [Fact]
         public void Discovery_WithoutSuchTv_ToastsAndOpensTheConfiguration()
         {
             StartTv("Other Maker");
@@ -128,15 +155,18 @@ namespace RemoteSamsung_Xamarin.Tests
         public void KeyPress_SendsPairingThenTheKeyToTheTv()
         {
             StartTv("Samsung Electronics");
-            Run(Launch(), "tap VOL+", "tap 5");
+            var phone = Launch();
+            Run(phone, "tap VOL+", "tap 5");
+            // A key tapped while the one before is still being sent
+            phone.Command("tap CH+");
+            Run(phone, "tap 6");
 
+            const string pairing = "iphone.LE46C650.iapp.samsung: pairing ip 0.0.0.0, mac aa-aa-aa-aa-aa-aa, name Android Phone";
             Assert.Equal(new[]
             {
-                "iphone.LE46C650.iapp.samsung: pairing ip 0.0.0.0, mac aa-aa-aa-aa-aa-aa, name Android Phone",
-                "iphone.LE46C650.iapp.samsung: key KEY_VOLUP",
-                "iphone.LE46C650.iapp.samsung: pairing ip 0.0.0.0, mac aa-aa-aa-aa-aa-aa, name Android Phone",
-                "iphone.LE46C650.iapp.samsung: key KEY_5"
-            }, Frames(4));
+                pairing, "iphone.LE46C650.iapp.samsung: key KEY_VOLUP", pairing, "iphone.LE46C650.iapp.samsung: key KEY_5",
+                pairing, "iphone.LE46C650.iapp.samsung: key KEY_CHUP", pairing, "iphone.LE46C650.iapp.samsung: key KEY_6"
+            }, Frames(8));
         }
 
         [Fact]

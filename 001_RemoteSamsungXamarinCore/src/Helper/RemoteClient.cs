@@ -146,7 +146,7 @@ namespace RemoteSamsung_Xamarin.Core.Helper
                 using (var deviceLocator = new SsdpDeviceLocator())
                 {
                     // With no arguments the search returns all device types. Each device's
-                    // description is fetched before the duplicate check.
+                    // description is fetched after the duplicate check.
                     IEnumerable<DiscoveredSsdpDevice> foundDevices =
                         await deviceLocator.SearchAsync(); // Can pass search arguments here (device type, uuid). No arguments means all devices.
 
@@ -154,14 +154,14 @@ namespace RemoteSamsung_Xamarin.Core.Helper
                     string last_ip = "";
                     foreach (var foundDevice in foundDevices)
                     {
-                        //Get device's info
-                        var deviceInfo = await foundDevice.GetDeviceInfo();
-
                         //Device wasn't found before
                         if (foundDevice.DescriptionLocation.Host != last_ip)
                         {
                             try
                             {
+                                //Get device's info; a device whose description fails is passed over
+                                var deviceInfo = await foundDevice.GetDeviceInfo();
+
                                 //This if prevent from app crashing when SSDP sometimes returns null values
                                 if (foundDevice.DescriptionLocation.Host != "" ||
                                     foundDevice.DescriptionLocation.DnsSafeHost != "")

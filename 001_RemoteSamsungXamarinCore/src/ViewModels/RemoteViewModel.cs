@@ -2,6 +2,7 @@
 
 using System;
 using MvvmCross.Platform;
+using System.Threading;
 using System.Threading.Tasks;
 using MvvmCross.Core.ViewModels;
 using RemoteSamsung_Xamarin.Core.Models;
@@ -15,17 +16,27 @@ namespace RemoteSamsung_Xamarin.Core.ViewModels
     public class RemoteViewModel : MvxViewModel
     {
         private RemoteClient _socketClient = new RemoteClient();
+        private SemaphoreSlim _sending = new SemaphoreSlim(1, 1);
         public MvxCommand<string> ButtonClickCommand { get; private set; }
 
         /// <summary>
         /// Each key press first sends the pairing message and then the key. Each send is awaited
-        /// before the next, so the two never overlap on the shared socket.
+        /// before the next, and a key press waits for the one before, so sends never overlap on the
+        /// shared socket.
         /// </summary>
         private async void OnButtonClickCommand(string keyParameter)
         {
-            await _socketClient.zestawPolaczenieZTV();
+            await _sending.WaitAsync();
+            try
+            {
+                await _socketClient.zestawPolaczenieZTV();
 
-            await _socketClient.wyslijKluczDoTV(keyParameter);
+                await _socketClient.wyslijKluczDoTV(keyParameter);
+            }
+            finally
+            {
+                _sending.Release();
+            }
         }
 
         public void GoToPreferencesView()
