@@ -110,11 +110,12 @@ namespace RemoteSamsung_Xamarin.Tests
         {
             // The TV answers on a port of its own; the app's search gets its answer after that of
             // a device that serves no description.
-            _tv = new TvStandIn("Samsung Electronics", IPEndPoint.Parse("127.0.0.1:19001"), _ => { });
+            var tvSsdp = IPEndPoint.Parse("127.0.0.1:19001");
+            _tv = new TvStandIn("Samsung Electronics", tvSsdp, _ => { });
             using (var ssdp = new UdpClient(IPEndPoint.Parse(Ssdp)))
             {
                 var search = Encoding.ASCII.GetBytes("M-SEARCH * HTTP/1.1\r\n\r\n");
-                ssdp.Send(search, search.Length, IPEndPoint.Parse("127.0.0.1:19001"));
+                ssdp.Send(search, search.Length, tvSsdp);
                 IPEndPoint app = null;
                 var tvAnswer = ssdp.Receive(ref app);
                 var noDescription = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nLOCATION: http://127.0.0.1:1/description.xml\r\n\r\n");
