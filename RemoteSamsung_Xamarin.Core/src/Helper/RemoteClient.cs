@@ -62,22 +62,19 @@ namespace RemoteSamsung_Xamarin.Core.Helper
         //Send string key to control TV
         public async Task wyslijKluczDoTV(string skey)
         {
-            string temp_toSend;
             try
             {
                 //Create message to control TV
-                temp_toSend = "\0\0\0" + (char)Base64Encode(skey).Length + (char)0x00 +
-                              Base64Encode(skey);
+                string temp_toSend = "\0\0\0" + (char)Base64Encode(skey).Length + (char)0x00 +
+                                     Base64Encode(skey);
                 string part3 = "\0" + (char)_appstring.Length + (char)0 + _appstring + (char)temp_toSend.Length +
                                (char)0x00 + temp_toSend;
-
-                byte[] result;
 
                 //Connect to device using TCP/IP
                 await client.ConnectAsync(_appsettings.GetTvIp(), 55000);
                 
                 //Convert string to bytes
-                result = Encoding.UTF8.GetBytes(part3);
+                var result = Encoding.UTF8.GetBytes(part3);
 
                 //Send key to TV
                 client.WriteStream.ReadTimeout = 1500;

@@ -63,16 +63,15 @@ namespace RemoteSamsung_Xamarin.Core.ViewModels
         public async Task<string> LookForIp(){
                 // Returns the found IP, or an empty string after opening the settings screen when
                 // no TV answered.
-                var _appSettings = new MySettings();
-    			string ip_tv;
-    			ip_tv = await _socketClient.OdszukajIpTVAsync();
+                var appSettings = new MySettings();
+    			string ip_tv = await _socketClient.OdszukajIpTVAsync();
     			// An empty result is the discovery method's "not found" value, not an error.
     			if (ip_tv == "") {
-    				ShowViewModel<SettingsViewModel> (null, null, null);
+    				ShowViewModel<SettingsViewModel>();
     			} else {
     				// Discovery already saved this IP; saving it again is harmless because the key
     				// is overwritten.
-    				_appSettings.SaveTvIp(ip_tv);
+    				appSettings.SaveTvIp(ip_tv);
                     return ip_tv;
     			}
             return "";    
