@@ -10,7 +10,7 @@ public class CleanStringConverter : MvxValueConverter<string, string>
 {
    protected override string Convert(string value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
    {
-      return value?.ToString() ?? "";
+      return value ?? "";
    }
 
    protected override string ConvertBack(string value, Type targetType, object parameter, System.Globalization.CultureInfo culture)

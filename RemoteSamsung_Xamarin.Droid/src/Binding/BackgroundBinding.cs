@@ -21,9 +21,9 @@ namespace RemoteSamsung_Xamarin.Droid.Binding
         /// </summary>
         protected override void SetValueImpl(object target, object value)
         {
-            var tv = target as View;
+            var view = target as View;
             var color = (Color)value;
-            tv.SetBackgroundColor(color);
+            view.SetBackgroundColor(color);
         }
     }
 }

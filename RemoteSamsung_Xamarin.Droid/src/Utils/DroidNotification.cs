@@ -21,7 +21,7 @@ namespace RemoteSamsung_Xamarin.Droid.Utils
                 .SetCancelable(true)
                 .SetNegativeButton(
                     "Ok",
-                    (send, args) => dialog.Dismiss())
+                    (sender, args) => dialog.Dismiss())
                 .Create();
             dialog.Show();
         }

@@ -9,7 +9,6 @@ namespace RemoteSamsung_Xamarin.Droid.Views
     using Android.Widget;
     using MvvmCross.Droid.Views;
 
-    using RemoteSamsung_Xamarin.Core.Helper;
     using RemoteSamsung_Xamarin.Core.ViewModels;
 
     [Activity(Theme = "@style/Theme.Main", ScreenOrientation = ScreenOrientation.Portrait)]
@@ -31,24 +30,21 @@ namespace RemoteSamsung_Xamarin.Droid.Views
             SetActionBar(toolbar);
             this.ActionBar.Title = "Remote Control for Samsung TV";
 
-            MySettings appSettings = new MySettings();
-
             Toast.MakeText(this, "Looking for TV. Please wait...", ToastLength.Short).Show();
 
             var textFromVm = await Vm.LookForIp();
 
             // A non-empty result is treated as the TV's address; an empty one means the search
             // failed.
-            switch (textFromVm.Length)
+            if (textFromVm.Length > 0)
             {
-                case var len when len > 0:
                 Toast.MakeText(this, "Found the TV: " + textFromVm + "  If remote will not work, go to configuration",
                     ToastLength.Long).Show();
-                break;
-                default:
+            }
+            else
+            {
                 Toast.MakeText(this, "Did not find the TV. Check if TV and Phone are connected to the same network",
                     ToastLength.Long).Show();
-                break;
             }
         }
 
