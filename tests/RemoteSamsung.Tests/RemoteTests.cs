@@ -41,9 +41,9 @@ namespace RemoteSamsung_Xamarin.Tests
             }
         }
 
-        private void StartTv(string manufacturer)
+        private void StartTv(string manufacturer, string ssdp = Ssdp)
         {
-            _tv = new TvStandIn(manufacturer, IPEndPoint.Parse(Ssdp), frame =>
+            _tv = new TvStandIn(manufacturer, IPEndPoint.Parse(ssdp), frame =>
             {
                 lock (_frames)
                 {
@@ -110,12 +110,12 @@ namespace RemoteSamsung_Xamarin.Tests
         {
             // The TV answers on a port of its own; the app's search gets its answer after that of
             // a device that serves no description.
-            var tvSsdp = IPEndPoint.Parse("127.0.0.1:19001");
-            _tv = new TvStandIn("Samsung Electronics", tvSsdp, _ => { });
+            const string tvSsdp = "127.0.0.1:19001";
+            StartTv("Samsung Electronics", tvSsdp);
             using (var ssdp = new UdpClient(IPEndPoint.Parse(Ssdp)))
             {
                 var search = Encoding.ASCII.GetBytes("M-SEARCH * HTTP/1.1\r\n\r\n");
-                ssdp.Send(search, search.Length, tvSsdp);
+                ssdp.Send(search, search.Length, IPEndPoint.Parse(tvSsdp));
                 IPEndPoint app = null;
                 var tvAnswer = ssdp.Receive(ref app);
                 var noDescription = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nLOCATION: http://127.0.0.1:1/description.xml\r\n\r\n");
